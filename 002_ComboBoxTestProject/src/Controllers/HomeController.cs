@@ -1,0 +1,18 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+
+namespace ComboBoxTestProject.Controllers
+{
+    [HandleError]
+    public class HomeController : Controller
+    {
+        public ActionResult Index()
+        {
+            ViewData["Message"] = "Welcome to ASP.NET MVC!";
+
+            return View();
+        }
+
+    }
+}
