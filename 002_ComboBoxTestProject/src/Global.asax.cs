@@ -6,6 +6,13 @@ namespace ComboBoxTestProject
 {
     public partial class MvcApplication : System.Web.HttpApplication
     {
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
+            routes.MapRoute("Default", "{controller}/{action}/{id}",
+                new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+        }
+
         protected void Application_Start()
         {
             AreaRegistration.RegisterAllAreas();

@@ -1,0 +1,1 @@
+<%@ Application Inherits="ComboBoxTestProject.MvcApplication" Language="C#" %>
