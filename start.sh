@@ -4,6 +4,8 @@
 cd "$(dirname "$0")"
 PORT=${PORT:-8080}
 SITE=$PWD/002_ComboBoxTestProject/src
+DB=$SITE/App_Data/TestProjectDB.sdf
+[ -f "$DB" ] || sqlite3 "$DB" < "$SITE/App_Data/TestProjectDB.sql"
 RUN=$(mktemp -d)
 sed "s|@PORT@|$PORT|; s|@FCGI@|$((PORT + 1))|; s|@SITE@|$SITE|" nginx.conf > "$RUN/nginx.conf"
 trap 'kill $(jobs -p) 2>/dev/null; rm -rf "$RUN"' EXIT
