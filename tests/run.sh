@@ -13,22 +13,25 @@ check() {
     else fail=$((fail + 1)); echo "FAIL: $1"; fi
 }
 has() { curl -sf "$url$1" | grep -q -- "$2"; }
+shows() {
+    local page=$(curl -sf "$url/Combo/Index/$1")
+    grep -q -- "$2" <<< "$page" && grep -q -- "selected=\"selected\" value=\"$3\"" <<< "$page"
+}
 status() { curl -s -o /dev/null -w '%{http_code} %{redirect_url}' "$@"; }
 
 check "home page" 'has / "Welcome to ASP.NET MVC!"'
 check "home page by name" 'has /Home/Index "Welcome to ASP.NET MVC!"'
-check "combo shows customer 2 with his salutation" \
-    'has /Combo/Index/2 Miller && has /Combo/Index/2 "selected=\"selected\" value=\"Mrs.\""'
+check "combo shows customer 2 with his salutation" 'shows 2 Miller Mrs.'
 check "combo without id shows customer 1 or 2" 'curl -sf $url/Combo/Index | grep -E "Smith|Miller"'
 check "combo update redirects to the customer" \
     '[ "$(status -d "CustomerID=3&Name=Brown&Salutation=Mrs." $url/Combo/UpdateCustomer)" = "302 $url/Combo/Index/3" ]'
-check "combo shows the saved customer" 'has /Combo/Index/3 Brown && has /Combo/Index/3 "selected=\"selected\" value=\"Mrs.\""'
+check "combo shows the saved customer" 'shows 3 Brown Mrs.'
 check "combo with an unknown id fails" '[ "$(status $url/Combo/Index/99)" != "200 " ]'
 check "grid lists every customer" \
     'curl -s -d "" $url/GridView/_CustomersGrid | grep "\"Smith\".*\"Miller\".*\"Brown\""'
 check "grid update returns the changed list" \
     'curl -s -d "id=1&Name=Baker&Salutation=Mrs." $url/GridView/_UpdateCustomersGrid | grep "\"CustomerID\":1,\"Name\":\"Baker\",\"Salutation\":\"Mrs.\""'
-check "grid update is saved" 'has /Combo/Index/1 Baker && has /Combo/Index/1 "selected=\"selected\" value=\"Mrs.\""'
+check "grid update is saved" 'shows 1 Baker Mrs.'
 check "grid page offers both salutations" 'has /GridView "<option>Mr.</option><option>Mrs.</option>"'
 
 kill $pid; wait $pid
