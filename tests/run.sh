@@ -26,7 +26,7 @@ check "combo without id shows customer 1 or 2" 'curl -sf $url/Combo/Index | grep
 check "combo update redirects to the customer" \
     '[ "$(status -d "CustomerID=3&Name=Brown&Salutation=Mrs." $url/Combo/UpdateCustomer)" = "302 $url/Combo/Index/3" ]'
 check "combo shows the saved customer" 'shows 3 Brown Mrs.'
-check "combo with an unknown id fails" '[ "$(status $url/Combo/Index/99)" != "200 " ]'
+check "combo with an unknown id is not found" '[ "$(status $url/Combo/Index/99)" = "404 " ]'
 check "grid lists every customer" \
     'curl -s -d "" $url/GridView/_CustomersGrid | grep "\"Smith\".*\"Miller\".*\"Brown\""'
 check "grid update returns the changed list" \

@@ -18,7 +18,10 @@ namespace ComboBoxTestProject.Models
         public TabCustomers GetCustomer(int cusID)
         {
             
-            return db.TabCustomers.First(c => c.CustomerID == cusID);
+            var customer = db.TabCustomers.FirstOrDefault(c => c.CustomerID == cusID);
+            if (customer == null)
+                throw new HttpException(404, "Customer not found");
+            return customer;
           
         }
         public void Update()
