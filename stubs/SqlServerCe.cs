@@ -86,6 +86,7 @@ namespace System.Data.SqlServerCe
         }
     }
 
+    // LINQ to SQL looks this reader type up by name, so SQLite's own reader cannot stand in for it.
     public sealed class SqlCeDataReader : DbDataReader
     {
         readonly SqliteDataReader inner;
