@@ -3,7 +3,7 @@
 # Stopping this script stops both.
 cd "$(dirname "$0")"
 PORT=${PORT:-8080}
-SITE=$PWD/002_ComboBoxTestProject/src
+SITE=$PWD/ComboBoxTestProject
 DB=$SITE/App_Data/TestProjectDB.sdf
 [ -f "$DB" ] || sqlite3 "$DB" < "$SITE/App_Data/TestProjectDB.sql"
 RUN=$(mktemp -d)

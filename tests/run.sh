@@ -1,8 +1,8 @@
 #!/bin/bash
 # Builds the site, starts it on its own port and checks each job over HTTP.
 cd "$(dirname "$0")/.."
-xbuild /nologo /v:q 002_ComboBoxTestProject/ComboBoxTestProject.csproj || exit 1
-rm -f 002_ComboBoxTestProject/src/App_Data/TestProjectDB.sdf
+xbuild /nologo /v:q ComboBoxTestProject/ComboBoxTestProject.csproj || exit 1
+rm -f ComboBoxTestProject/App_Data/TestProjectDB.sdf
 PORT=8090 bash start.sh > tests/site.log 2>&1 &
 pid=$!
 url=http://127.0.0.1:8090
