@@ -19,8 +19,7 @@ namespace ComboBoxTestProject.Controllers
                 ViewData.Model = v;
             }
             else {
-                var cid = Convert.ToInt32(id);
-                var v = cr.CreateCustomersViewModelForDetailsPage(cr.GetCustomer(cid));
+                var v = cr.CreateCustomersViewModelForDetailsPage(cr.GetCustomer(id.Value));
                 ViewData.Model = v;
             }
             return View();

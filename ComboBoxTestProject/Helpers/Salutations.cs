@@ -22,7 +22,7 @@ namespace ComboBoxTestProject.Helpers
 
             SelectListItem[] sals = { sal1, sal2 };
 
-            return  sals.Select(o => o);
+            return sals;
         }
     }
 }
